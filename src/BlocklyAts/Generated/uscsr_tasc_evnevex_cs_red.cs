@@ -61,7 +61,7 @@ Red_Signal = true ;
 EB_Apply = true ;
 }
 else {
-if ( _pbeaconType == 1 ) {
+if ( _pbeaconType == 2 ) {
 if ( _pbeaconOptional >= _c.VSpec_Cars || _pbeaconOptional == 0 ) {
 Red_Signal = true ;
 EB_Apply = true ;
