@@ -52,7 +52,7 @@ if ( _pbeaconType == 0 ) {
 Red_Signal = true ;
 if ( EB_Standby == false ) {
 EB_Standby = true ;
-_f.SetTimer( "ATSEB" , (int)3000 , false ) ;
+_f.SetTimer( "ATSEB" , 3000 , false ) ;
 }
 }
 else {
